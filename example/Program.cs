@@ -12,13 +12,9 @@ foreach (var button in args)
 }
 
 var shadow = new GameObject("Shadow").AddComponent<FollowShadow>();
-shadow.player = new GameObject("Player").transform;
-foreach (var pose in new (Vector3, Vector3)[] { (new(3, -4, 12), new(-6, 25, 2)), (new(11, -3, 20), new(4, 80, -3)) })
-{
-	(shadow.player.position, shadow.player.eulerAngles) = pose;
-	shadow.gameObject.SendMessage("Update");
-	Console.WriteLine($"player {pose}, shadow {shadow.transform.position} {shadow.transform.eulerAngles}");
-}
+shadow.player = new Transform { position = new(3, -4, 12), eulerAngles = new(-6, 25, 2) };
+shadow.gameObject.SendMessage("Update");
+Console.WriteLine($"player {shadow.player.position} {shadow.player.eulerAngles}, shadow {shadow.transform.position} {shadow.transform.eulerAngles}");
 
 public partial class Program
 {

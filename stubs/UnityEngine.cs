@@ -1,5 +1,4 @@
 // Stand-in for the Unity engine: members called only.
-using System;
 using System.Collections.Generic;
 using System.Reflection;
 
@@ -7,11 +6,7 @@ namespace UnityEngine;
 
 public record struct Vector3(float x, float y, float z)
 {
-	public static Vector3 Lerp(Vector3 a, Vector3 b, float t)
-	{
-		t = Math.Clamp(t, 0, 1);
-		return new(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t);
-	}
+	public static Vector3 Lerp(Vector3 a, Vector3 b, float t) => new(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t);
 
 	public override string ToString() => $"({x:F2}, {y:F2}, {z:F2})";
 }
@@ -36,7 +31,6 @@ public class GameObject
 
 	public GameObject(string name) { this.name = name; scene.Add(this); }
 
-	// The newest, so each test builds its scene afresh.
 	public static GameObject Find(string name) => scene.FindLast(o => o.name == name);
 
 	public T AddComponent<T>() where T : MonoBehaviour, new()
