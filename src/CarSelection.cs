@@ -41,9 +41,7 @@ public class CarSelection : MonoBehaviour
 		carButton1 = GameObject.Find ("CarBttn1");
 		carButton2 = GameObject.Find ("CarBttn2");
 
-		carNumber = PlayerPrefs.GetInt("PlayerCar");
-		
-		carNumber = 1;
+		carNumber = PlayerPrefs.GetInt("PlayerCar", 1);
 	}
 	
 	// Update is called once per frame

@@ -53,9 +53,10 @@ public static class PlayerPrefs
 	static readonly Dictionary<string, object> prefs = new();
 
 	public static float GetFloat(string key) => prefs.GetValueOrDefault(key) as float? ?? 0;
-	public static int GetInt(string key) => prefs.GetValueOrDefault(key) as int? ?? 0;
+	public static int GetInt(string key, int defaultValue) => prefs.GetValueOrDefault(key) as int? ?? defaultValue;
 	public static string GetString(string key) => prefs.GetValueOrDefault(key) as string ?? "";
 	public static void SetFloat(string key, float value) => prefs[key] = value;
+	public static void SetInt(string key, int value) => prefs[key] = value;
 	public static void SetString(string key, string value) => prefs[key] = value;
 }
 

@@ -7,11 +7,15 @@ public class ScriptTests
 	readonly GameObject camera = Program.StartScreen(0.3f, 0.7f);
 
 	[Fact]
-	public void StartAimsAtCarOneWithSavedVolumes()
+	public void StartAimsAtTheSavedCarWithSavedVolumes()
 	{
 		GameObject.Find("CarBttn1").SendMessage("Update");
 		Assert.Equal((new Vector3(1, 3, -30 + 9.6f * 2 * 0.02f), false, true, "car1", 0.3f, 0.7f), (camera.transform.position,
 			Program.Enabled("CarBttn1"), Program.Enabled("CarBttn2"), PlayerPrefs.GetString("Carname"), MasterAudio.MasterVolumeLevel, MasterAudio.PlaylistMasterVolume));
+		PlayerPrefs.SetInt("PlayerCar", 3);
+		Program.StartScreen(0, 0);
+		PlayerPrefs.SetInt("PlayerCar", 1);
+		Assert.Equal(3, CarSelection.carNumber);
 	}
 
 	[Fact]
