@@ -11,9 +11,7 @@ foreach (var button in args)
 		+ $"sounds {string.Join(" ", MasterAudio.SoundsPlayed)}, screen {SMGameEnvironment.Instance.LoadedScreen}");
 }
 
-var shadow = new GameObject("Shadow").AddComponent<FollowShadow>();
-shadow.player = new Transform { position = new(3, -4, 12), eulerAngles = new(-6, 25, 2) };
-shadow.gameObject.SendMessage("Update");
+var shadow = FollowPlayer(new(3, -4, 12), new(-6, 25, 2));
 Console.WriteLine($"player {shadow.player.position} {shadow.player.eulerAngles}, shadow {shadow.transform.position} {shadow.transform.eulerAngles}");
 
 public partial class Program
@@ -49,6 +47,14 @@ public partial class Program
 		GameObject.Find(button)?.SendMessage("OnClick");
 		for (int frame = 0; frame < 100; frame++)
 			Send("Update");
+	}
+
+	public static FollowShadow FollowPlayer(Vector3 position, Vector3 eulerAngles)
+	{
+		var shadow = new GameObject("Shadow").AddComponent<FollowShadow>();
+		shadow.player = new Transform { position = position, eulerAngles = eulerAngles };
+		shadow.gameObject.SendMessage("Update");
+		return shadow;
 	}
 
 	public static bool Enabled(string arrow) => GameObject.Find(arrow).GetComponent<UIButton>().isEnabled;

@@ -44,9 +44,7 @@ public class ScriptTests
 	[Fact]
 	public void ShadowStaysFlatUnderThePlayer()
 	{
-		var shadow = new GameObject("Shadow").AddComponent<FollowShadow>();
-		shadow.player = new Transform { position = new(3, -4, 12), eulerAngles = new(-6, 25, 2) };
-		shadow.gameObject.SendMessage("Update");
+		var shadow = Program.FollowPlayer(new(3, -4, 12), new(-6, 25, 2));
 		Assert.Equal((new Vector3(3, -5.13f, 12), new Vector3(0, 25, 0)), (shadow.transform.position, shadow.transform.eulerAngles));
 	}
 }
